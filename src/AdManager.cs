@@ -46,10 +46,9 @@ public class AdManager : MonoBehaviour
 
         timer += Time.deltaTime;
 
-        // Waiting is never cleared and the timer is not reset here, so once past adWaitTime this
-        // runs every frame until the close handler resets it.
         if(timer>adWaitTime)
         {
+            waiting = false;
             if (interstitial.IsLoaded())
             {
                 interstitial.Show();
