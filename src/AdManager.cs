@@ -33,8 +33,8 @@ public class AdManager : MonoBehaviour
 
     private void RequestBanner()
     {
-        string _adUnitId = "ca-app-pub-0000000000000000/0000000000";
-        this.bannerView = new BannerView(_adUnitId, AdSize.Banner, AdPosition.Bottom);
+        string adUnitId = "ca-app-pub-0000000000000000/0000000000";
+        this.bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);
     }
