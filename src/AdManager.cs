@@ -57,7 +57,7 @@ public class AdManager : MonoBehaviour
             {
                 // With no ad ready, the next OnAdLoaded shows it immediately instead of waiting
                 // for Update.
-                first = true;
+                showOnLoad = true;
             }
         }
     }
@@ -83,14 +83,14 @@ public class AdManager : MonoBehaviour
 
     }
 
-    bool first = true;
+    bool showOnLoad = true;
 
     public void  HandleOnAdLoaded(object sender, EventArgs args)
     {
         // Only the first load after startup, or a load after a wait ran out with no ad ready, is
         // shown at once; loads started after a close are shown from Update once the wait passes.
-        if (!first) return;
-        first = false;
+        if (!showOnLoad) return;
+        showOnLoad = false;
             interstitial.Show();
         
         
